@@ -1,0 +1,7 @@
+namespace ogo
+{
+    /// <summary>
+    /// Handlers run on the thread that calls RunningText.Start.
+    /// </summary>
+    delegate void RunningTextEventHandler(object sender, RunningTextEventArgs e);
+}
