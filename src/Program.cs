@@ -13,11 +13,11 @@ namespace ogo
             runningText.TopBorder += runningText_TopBorder;
             runningText.BottomBorder += runningText_BottomBorder;
 
-            Thread thread = new Thread(new ThreadStart(runningText.Start));
-            thread.Start();
-
             // Start also stops as soon as it sees IsEnabled false.
             runningText.IsEnabled = true;
+
+            Thread thread = new Thread(new ThreadStart(runningText.Start));
+            thread.Start();
 
             Thread.Sleep(20000);
 
