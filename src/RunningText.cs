@@ -42,7 +42,7 @@ namespace ogo
         {
             Top = top;
             Bottom = bottom;
-            _count = 0;
+            _count = bottom;
         }
 
         /// <summary>

@@ -29,6 +29,20 @@ namespace ogo
         }
 
         [Fact]
+        public void Start_BeginsTheFirstRunAtBottom()
+        {
+            var runningText = new RunningText(3, 1);
+            var top = new List<int>();
+            runningText.TopBorder += (sender, e) => top.Add(e.Count);
+            runningText.BottomBorder += (sender, e) => runningText.IsEnabled = false;
+            runningText.IsEnabled = true;
+
+            runningText.Start();
+
+            Assert.Equal(new[] { 1, 2 }, top);
+        }
+
+        [Fact]
         public void Start_ReturnsWithoutRaisingWhenAHandlerIsMissing()
         {
             var runningText = new RunningText(3, 0);
