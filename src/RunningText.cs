@@ -11,7 +11,7 @@ namespace ogo
         /// <summary>
         /// True while counting up, false while counting down.
         /// </summary>
-        private bool lol = true;
+        private bool _countingUp = true;
 
         private int _top;
         private int _bottom;
@@ -54,23 +54,23 @@ namespace ogo
             while (IsEnabled && TopBorder != null && BottomBorder != null)
             {
                 // Each event gets the count from before the step.
-                if (_count != Top + 1 && lol)
+                if (_count != Top + 1 && _countingUp)
                 {
                     TopBorder(this, new RunningTextEventArgs(_count));
                     _count++;
                     if (_count == Top)
                     {
-                        lol = false;
+                        _countingUp = false;
                         Console.WriteLine();
                     }
                 }
-                else if (_count != Bottom - 1 && !lol)
+                else if (_count != Bottom - 1 && !_countingUp)
                 {
                     BottomBorder(this, new RunningTextEventArgs(_count));
                     _count--;
                     if (_count == Bottom)
                     {
-                        lol = true;
+                        _countingUp = true;
                         Console.WriteLine();
                     }
                 }
