@@ -16,7 +16,7 @@ namespace ogo
             // Start also stops as soon as it sees IsEnabled false.
             runningText.IsEnabled = true;
 
-            Thread thread = new Thread(new ThreadStart(runningText.Start));
+            Thread thread = new Thread(runningText.Start);
             thread.Start();
 
             Thread.Sleep(20000);
